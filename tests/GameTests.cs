@@ -30,8 +30,7 @@ public class GameTests
     public void StartResetsTheScoreAndAsksForMain()
     {
         ScoreKeeper.score = 3;
-        Assert.StartsWith("Main", Run("start"));
-        Assert.Equal(0, ScoreKeeper.score);
+        Assert.StartsWith("Main\nplayer (0, 0), obstacles , score 0\n", Run("start", "0,0"));
     }
 
     [Fact]
@@ -44,18 +43,16 @@ public class GameTests
     [Fact]
     public void ObstaclesSpawnAfterOneSecondThenEveryTwo()
     {
-        Run("start", "0,0");
-        Assert.Empty(Obstacles());
-        Run("start", "0,0", "0,0");
-        var obstacle = Assert.Single(Obstacles());
-        Assert.Equal(10, obstacle.transform.position.x);
-        Assert.InRange(obstacle.transform.position.y, -4, 0);
-        Run("start", "0,0", "0,0", "0,0", "0,0", "0,0", "0,0");
-        Assert.Equal(2, Obstacles().Length);
         Run("start");
-        Time.deltaTime = 10;
-        GameObject.live.ToList().ForEach(o => o.SendMessage("Update"));
-        Assert.Single(Obstacles());
+        // A long frame still spawns only one.
+        foreach (var (seconds, count) in new[] { (0.5f, 0), (0.5f, 1), (1.5f, 1), (0.5f, 2), (9f, 3), (0.5f, 3) })
+        {
+            Time.deltaTime = seconds;
+            GameObject.live.ToList().ForEach(o => o.SendMessage("Update"));
+            Assert.Equal(count, Obstacles().Length);
+        }
+        Assert.All(Obstacles(), o => Assert.Equal(10, o.transform.position.x));
+        Assert.All(Obstacles(), o => Assert.InRange(o.transform.position.y, -4, 0));
     }
 
     [Fact]
