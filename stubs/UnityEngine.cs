@@ -36,7 +36,7 @@ public class Object
         var copies = new Dictionary<GameObject, GameObject>();
         GameObject Copy(GameObject original)
         {
-            var copy = copies[original] = new GameObject { tag = original.tag };
+            var copy = copies[original] = new GameObject();
             copy.children.AddRange(original.children.Select(Copy));
             copy.components.AddRange(original.components.Select(component => (Component)component.MemberwiseClone()));
             return copy;
