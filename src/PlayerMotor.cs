@@ -4,7 +4,7 @@ public class PlayerMotor : MonoBehaviour
 {
     private Rigidbody2D rb;
     public float speed = 5.0f;      //Movement Speed
-    private Vector2 playerInput = Vector3.zero;
+    private Vector2 playerInput = Vector2.zero;
     float inputX;
     float inputY;
 

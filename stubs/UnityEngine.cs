@@ -18,13 +18,6 @@ public struct Vector2
     public override string ToString() => $"({x}, {y})";
 }
 
-public struct Vector3
-{
-    public static Vector3 zero => new Vector3();
-
-    public static implicit operator Vector2(Vector3 zero) => Vector2.zero;
-}
-
 public struct Quaternion
 {
 }
